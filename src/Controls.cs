@@ -252,7 +252,7 @@ public class Controls : MonoBehaviour
         }
         else
         {
-            randomIndex = Random.Range(0, questionList.Count - 1);
+            randomIndex = Random.Range(0, questionList.Count);
             // The chosen object is shown first and then removed from the pool so it cannot be
             // drawn twice; the removal must come after the activation, because afterwards
             // randomIndex points at a different entry or past the end.
