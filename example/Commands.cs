@@ -75,6 +75,7 @@ public class Commands {
     /// Presses the button whose public method has this name, on a live component of the scene.
     /// </summary>
     bool Click(string method) {
+        StartNew();
         foreach(Component component in LiveComponents()) {
             MethodInfo onClick = component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes);
             if(onClick != null) {
@@ -92,12 +93,7 @@ public class Commands {
         Input.keyDown = keyDown;
         Input.keyUp = keyUp;
         Time.deltaTime = FrameTime;
-        List<MonoBehaviour> behaviours = LiveComponents().OfType<MonoBehaviour>().Where(behaviour => behaviour.enabled).ToList();
-        foreach(MonoBehaviour behaviour in behaviours) {
-            if(started.Add(behaviour)) {
-                Call(behaviour, "Start");
-            }
-        }
+        List<MonoBehaviour> behaviours = StartNew();
         foreach(MonoBehaviour behaviour in behaviours) {
             if(behaviour.enabled && behaviour.gameObject.activeInHierarchy) {
                 Call(behaviour, "Update");
@@ -111,6 +107,19 @@ public class Commands {
             Load(SceneManager.sceneToLoad);
         }
         return Application.quitRequested;
+    }
+
+    /// <summary>
+    /// Calls Start once on each enabled MonoBehaviour of an active object and answers them all.
+    /// </summary>
+    List<MonoBehaviour> StartNew() {
+        List<MonoBehaviour> behaviours = LiveComponents().OfType<MonoBehaviour>().Where(behaviour => behaviour.enabled).ToList();
+        foreach(MonoBehaviour behaviour in behaviours) {
+            if(started.Add(behaviour)) {
+                Call(behaviour, "Start");
+            }
+        }
+        return behaviours;
     }
 
     void Load(string sceneName) {

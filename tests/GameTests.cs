@@ -105,7 +105,7 @@ public class GameTests {
 
     [Fact]
     public void GlossaryMovesOnPlaysTheConceitoAndGoesBackToTheMenu() {
-        Play("d", "d");
+        Play("click Glossario", "click NextVideo");
         Glossario glossario = UnityEngine.Object.FindObjectOfType<Glossario>();
         Assert.True(glossario.videos[1].activeSelf);
         Assert.False(glossario.videos[0].activeSelf);
