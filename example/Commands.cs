@@ -101,7 +101,7 @@ public class Commands {
         }
         foreach(VideoPlayer player in LiveComponents().OfType<VideoPlayer>().Where(player => player.isPlaying)) {
             player.frame++;
-            player.isPlaying = player.frame < (long)player.frameCount;
+            player.isPlaying = player.frame < (long)player.frameCount - 1;
         }
         if(SceneManager.sceneToLoad != null) {
             Load(SceneManager.sceneToLoad);

@@ -26,7 +26,7 @@ public static class Scenes {
                 Controls controls = new GameObject("Controls").AddComponent<Controls>();
                 controls.questionList = Questions(controls, false);
                 controls.buttons = Buttons();
-                controls.videos = Enumerable.Range(1, 18).Select(i => Clip("video" + i, "Video", false, null)).ToArray();
+                controls.videos = Enumerable.Range(1, 19).Select(i => Clip("video" + i, "Video", false, null)).ToArray();
                 Wire<Animator>(controls, true, "ani");
                 Wire<Text>(controls, true, "timerText", "winnerTimerText");
                 Wire<Canvas>(controls, true, "canvasTutorial", "uiCanvas");

@@ -182,7 +182,7 @@ public class Controls : MonoBehaviour
             // final time is whatever that text holds at that moment.
             uiManagerScript.winner = true;
             timerText.text = uiManagerScript.timerText.text;
-            winnerTimerText.text = "ACABASTE COM UM TEMPO DE" + uiManagerScript.timerText.text + " SEGUNDOS";
+            winnerTimerText.text = "ACABASTE COM UM TEMPO DE " + uiManagerScript.timerText.text + " SEGUNDOS";
             // Hides both play canvases and shows only the results canvas.
             uiCanvas.enabled = false;
             singlePlayerCanvas.enabled = false;
@@ -202,9 +202,9 @@ public class Controls : MonoBehaviour
             float currentFrame = videoChild.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
             float lastFrame = videoChild.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
 
-            // Once the reported frame reaches or passes the frame count, the clip object is hidden
-            // and the button overlay is flipped.
-            if (currentFrame >= lastFrame)
+            // Once the zero-based frame reaches the clip's last frame, frameCount minus one, the
+            // clip object is hidden and the button overlay is flipped.
+            if (currentFrame >= lastFrame - 1)
             {
                 videoChild.gameObject.SetActive(false);
                 ToggleButtons();
@@ -307,7 +307,7 @@ public class Controls : MonoBehaviour
             }
             else if (Input.GetKeyDown("v"))
             {
-                // For questions 1 to 18, the video used is the one at the question number minus
+                // For questions 1 to 19, the video used is the one at the question number minus
                 // one; starting a clip does not flip the overlay, only its end does.
                 videos[0].SetActive(true);
             }
@@ -791,7 +791,7 @@ public class Controls : MonoBehaviour
             }
             else if (Input.GetKeyDown("v"))
             {
-                videos[17].SetActive(true);
+                videos[18].SetActive(true);
             }
         }
         #endregion

@@ -36,9 +36,10 @@ public class Glossario : MonoBehaviour {
             // This branch runs only once a play request has hidden the stored intro; until then
             // the else branch starts the video instead.
             if(!intro.activeSelf) {
-                // Seeking to frame 0 restarts the clip that is already showing, without looking
-                // anything up again.
+                // Seeking to frame 0 and playing restarts the clip that is already showing, even
+                // once it has finished, without looking anything up again.
                 conceito.GetComponent<VideoPlayer>().frame = 0;
+                conceito.GetComponent<VideoPlayer>().Play();
                 // RECOMEÇAR VIDEO
             }
             else {
@@ -301,6 +302,7 @@ public class Glossario : MonoBehaviour {
     public void PlayVideo() {
         if (!intro.activeSelf) {
             conceito.GetComponent<VideoPlayer>().frame = 0;
+            conceito.GetComponent<VideoPlayer>().Play();
             // RECOMEÇAR VIDEO
         }
         else {

@@ -24,7 +24,7 @@ public class Multiplayer : MonoBehaviour
     public Canvas canvas;
     /// <summary>
     /// Shown by CheckWinner in the same step that hides the main game canvas, together with the
-    /// winning dragon image and the result text.
+    /// winning dragon image, if any, and the result text.
     /// </summary>
     public Canvas canvasWinner;
     /// <summary>
@@ -126,7 +126,7 @@ public class Multiplayer : MonoBehaviour
     public float blueCooldownTimer = 5f;
     /// <summary>
     /// Seconds the winner screen shows before the main menu loads. It counts down only on frames
-    /// where a winner condition holds, and nothing resets it.
+    /// where a winner or draw condition holds, and nothing resets it.
     /// </summary>
     public float winnerTimer;
 
@@ -212,7 +212,7 @@ public class Multiplayer : MonoBehaviour
     {
         // Player 2 (red) wins in two cases: the blue flame has reached zero width, or the question
         // list is used up and blue is narrower. For example, widths 300 and 700 after the last
-        // question give blue < red, so red wins. Equal widths at gameEnd match neither branch.
+        // question give blue < red, so red wins. Equal widths at gameEnd are a draw.
         // Blue's condition is tested first, so if both widths were zero, red would be announced.
         if(blueFireCurWidth <= 0 || (blueFireCurWidth < redFireCurWidth && gameEnd))
         {
@@ -235,6 +235,17 @@ public class Multiplayer : MonoBehaviour
             canvasWinner.enabled = true;
             blueDragonWins.enabled = true;
             text.text = "JOGADOR 1 GANHOU!";
+            winnerTimer -= Time.deltaTime;
+            if(winnerTimer <= 0)
+            {
+                SceneManager.LoadScene("MainMenu");
+            }
+        }
+        else if(gameEnd)
+        {
+            canvas.enabled = false;
+            canvasWinner.enabled = true;
+            text.text = "EMPATE!";
             winnerTimer -= Time.deltaTime;
             if(winnerTimer <= 0)
             {
@@ -337,14 +348,14 @@ public class Multiplayer : MonoBehaviour
     {
         // Only active Video-tagged objects are found, so each video is checked every frame until
         // it turns itself off. Each one must carry a VideoPlayer, since GetComponent is
-        // dereferenced directly. A video is deactivated once its frame value, compared as a float,
-        // is at least its frameCount.
+        // dereferenced directly. A video is deactivated once its zero-based frame value, compared
+        // as a float, reaches its last frame, frameCount minus one.
         GameObject[] videos = GameObject.FindGameObjectsWithTag("Video");
         foreach(GameObject currentVideo in videos)
         {
             float currentFrame = currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
             float totalFrames = (float)currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
-            if(currentFrame >= totalFrames)
+            if(currentFrame >= totalFrames - 1)
             {
                 currentVideo.gameObject.SetActive(false);
             }
@@ -1167,10 +1178,10 @@ public class Multiplayer : MonoBehaviour
     void ChangeTextButtons()
     {
         // Rewrites the three button labels every frame from whichever question is active. Question
-        // 1 has no branch here. When no question is active, as during the tutorial or the round
+        // 1 shares this branch. When no question is active, as during the tutorial or the round
         // screen, no branch matches and the labels keep their last text. buttons needs at least
         // three entries, each with a Text on itself or a child.
-        if (question2.activeSelf)
+        if (question1.activeSelf || question2.activeSelf)
         {
             //I, II, III
             buttons[0].GetComponentInChildren<Text>().text = "I";

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using UnityEngine.Video;
 using Xunit;
 
@@ -82,7 +83,7 @@ public class GameTests {
         UIManager uiManager = UnityEngine.Object.FindObjectOfType<UIManager>();
         Assert.True(controls.winnerCanvas.enabled);
         Assert.False(controls.singlePlayerCanvas.enabled);
-        Assert.Equal("ACABASTE COM UM TEMPO DE" + uiManager.timerText.text + " SEGUNDOS", controls.winnerTimerText.text);
+        Assert.Equal("ACABASTE COM UM TEMPO DE " + uiManager.timerText.text + " SEGUNDOS", controls.winnerTimerText.text);
         float time = uiManager.timer;
         Play("wait 1");
         Assert.Equal(time, uiManager.timer);
@@ -148,7 +149,7 @@ public class GameTests {
         Play("a", "wait 3");
         Controls controls = UnityEngine.Object.FindObjectOfType<Controls>();
         Play("v");
-        Assert.Same(controls.videos[Math.Min(Question(), 18) - 1], GameObject.FindGameObjectsWithTag("Video").Single());
+        Assert.Same(controls.videos[Question() - 1], GameObject.FindGameObjectsWithTag("Video").Single());
         Assert.False(controls.disableButtonsImage.enabled);
         Play("wait 3");
         Assert.Empty(GameObject.FindGameObjectsWithTag("Video"));
@@ -189,6 +190,23 @@ public class GameTests {
     }
 
     [Fact]
+    public void TwoPlayersLabelQuestionOneAndDrawWhenLevelAsQuestionsRunOut() {
+        Play("s");
+        Multiplayer game = UnityEngine.Object.FindObjectOfType<Multiplayer>();
+        game.questionList = new List<GameObject> { game.question3, game.question1 };
+        Play("wait 3");
+        for(int round = 1; round <= 2; round++) {
+            if(Question() == 1) {
+                Assert.Equal("I", game.buttons[0].GetComponentInChildren<Text>().text);
+            }
+            Play(Key(true), Key(true, true), "wait 6");
+        }
+        Assert.Equal("EMPATE!", game.text.text);
+        Play("wait 4");
+        Assert.Equal("MainMenu", commands.scene);
+    }
+
+    [Fact]
     public void GlossaryWrapsBackRewindsOnASecondPlayAndRestoresTheIntroOnMoving() {
         Play("d", "a");
         Glossario glossario = UnityEngine.Object.FindObjectOfType<Glossario>();
@@ -198,6 +216,8 @@ public class GameTests {
         Assert.True(conceito.frame > 5);
         Play("s");
         Assert.InRange(conceito.frame, 0, 2);
+        Play("wait 3", "s", "wait 1");
+        Assert.True(conceito.frame > 5);
         Assert.Null(GameObject.Find("Intro"));
         Play("d", "a");
         Assert.True(glossario.videos[8].activeSelf);
