@@ -354,7 +354,7 @@ public class Multiplayer : MonoBehaviour
         foreach(GameObject currentVideo in videos)
         {
             float currentFrame = currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
-            float totalFrames = (float)currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
+            float totalFrames = currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
             if(currentFrame >= totalFrames - 1)
             {
                 currentVideo.gameObject.SetActive(false);
