@@ -199,14 +199,14 @@ public class Controls : MonoBehaviour
         {
             // frame is the current frame index and frameCount is the clip length; both are cast to
             // float for the comparison below.
-            float currentFrame = videoChild.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
-            float lastFrame = videoChild.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
+            float currentFrame = videoChild.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
+            float lastFrame = videoChild.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
 
             // Once the zero-based frame reaches the clip's last frame, frameCount minus one, the
             // clip object is hidden and the button overlay is flipped.
             if (currentFrame >= lastFrame - 1)
             {
-                videoChild.gameObject.SetActive(false);
+                videoChild.SetActive(false);
                 ToggleButtons();
             }
         }

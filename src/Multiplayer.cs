@@ -353,11 +353,11 @@ public class Multiplayer : MonoBehaviour
         GameObject[] videos = GameObject.FindGameObjectsWithTag("Video");
         foreach(GameObject currentVideo in videos)
         {
-            float currentFrame = currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
-            float totalFrames = currentVideo.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
+            float currentFrame = currentVideo.GetComponent<UnityEngine.Video.VideoPlayer>().frame;
+            float totalFrames = currentVideo.GetComponent<UnityEngine.Video.VideoPlayer>().frameCount;
             if(currentFrame >= totalFrames - 1)
             {
-                currentVideo.gameObject.SetActive(false);
+                currentVideo.SetActive(false);
             }
         }
     }

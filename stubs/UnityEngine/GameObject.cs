@@ -55,7 +55,6 @@ namespace UnityEngine {
 
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public GameObject gameObject => this;
 
         /// <summary>
         /// A new object belongs to the loaded scene.
